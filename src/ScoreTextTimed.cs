@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Shows the best timed result as mm:ss, with fractions of a second cut off.
+/// </summary>
+public class ScoreTextTimed : MonoBehaviour
+{
+	public static float Score1;
+
+	public Text Level1Text;
+
+	public int seconds;
+	public int minutes;
+	void Update ()
+	{
+		PlayerPrefs.GetFloat ("TimedScore"); 
+		Score1 = PlayerPrefs.GetFloat ("TimedScore");
+		// Example: 125.7 seconds shows as 02:05.
+		minutes = (int)(Score1 / 60.0f);
+		seconds = (int)(Score1 % 60.0f);
+		Level1Text.text = minutes.ToString ("00") + ":" + seconds.ToString ("00");
+	}
+
+
+
+}
