@@ -25,8 +25,7 @@ public static class Scenes
 	/// </summary>
 	public static int loads;
 
-	static List<KeyValuePair<string, Button>> buttons = new List<KeyValuePair<string, Button>> ();
-	static Dictionary<Button, Action> clicks = new Dictionary<Button, Action> ();
+	static List<(string label, Button button, Action click)> buttons = new List<(string label, Button button, Action click)> ();
 
 	/// <summary>
 	/// Hands the build to the engine and loads the first scene at the end of the coming frame.
@@ -44,11 +43,11 @@ public static class Scenes
 	/// </summary>
 	public static bool Click (string label)
 	{
-		var button = buttons.FirstOrDefault (b => b.Key == label && b.Value && b.Value.gameObject.activeSelf).Value;
-		if (button == null)
+		var found = buttons.FirstOrDefault (b => b.label == label && b.button && b.button.gameObject.activeSelf);
+		if (found.button == null)
 			return false;
-		if (button.interactable)
-			clicks[button] ();
+		if (found.button.interactable)
+			found.click ();
 		return true;
 	}
 
@@ -57,7 +56,7 @@ public static class Scenes
 	/// </summary>
 	public static IEnumerable<string> Clickable ()
 	{
-		return buttons.Where (b => b.Value && b.Value.gameObject.activeSelf && b.Value.interactable).Select (b => b.Key);
+		return buttons.Where (b => b.button && b.button.gameObject.activeSelf && b.button.interactable).Select (b => b.label);
 	}
 
 	/// <summary>
@@ -74,7 +73,7 @@ public static class Scenes
 	static void Create (Scene scene)
 	{
 		loads++;
-		buttons.RemoveAll (b => !b.Value);
+		buttons.RemoveAll (b => !b.button);
 		string name = scene.name;
 		if (name == "Preloader")
 		{
@@ -204,8 +203,7 @@ public static class Scenes
 	static Button Button (string label, Action click, GameObject panel = null)
 	{
 		var button = panel != null ? panel.AddComponent<Button> () : Add<Button> (label);
-		buttons.Add (new KeyValuePair<string, Button> (label, button));
-		clicks[button] = click;
+		buttons.Add ((label, button, click));
 		return button;
 	}
 
