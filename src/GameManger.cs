@@ -171,6 +171,7 @@ public class GameManger : MonoBehaviour
 			// Copied before setScore, since setScore reads CurrentScore and not Score.
 			CurrentScore = Score;
 			setScore();
+			LevelUnlock.played = true;
 			QuestionsAnswered = 0;
 			// Resets the stored count to zero so the next level starts from 1.
 			PlayerPrefs.SetInt("QAPref", QuestionsAnswered);

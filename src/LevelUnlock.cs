@@ -50,10 +50,10 @@ public class LevelUnlock : MonoBehaviour
 		Button305.interactable = false;
 	}
 	/// <summary>
-	/// Each check unlocks the next button in the chain. Last row first, so one pass opens at most
-	/// one more step only when checks run in this order.
+	/// Each check unlocks the next button in the chain. Each compares the button's existence with
+	/// played, so once a level has been played one pass opens every level.
 	/// </summary>
-	void update()
+	void Update()
 	{
 		if (Button304 == played)
 		{

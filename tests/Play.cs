@@ -68,6 +68,15 @@ public abstract class Play
 		Settle ();
 	}
 
+	/// <summary>
+	/// Answers the question on screen, rightly or not, and settles.
+	/// </summary>
+	protected static void Answer (bool right)
+	{
+		var question = Find<GameManger> () ? Find<GameManger> ().currentquestion : Find<TimedGameManager> ().currentquestion;
+		Click (question.istrue == right ? "True" : "False");
+	}
+
 	protected static T Find<T> () where T : Component
 	{
 		return UnityEngine.Object.FindObjectsOfType (typeof (T)).Cast<T> ().FirstOrDefault ();
