@@ -16,7 +16,7 @@ public class BackButtonMenu : MonoBehaviour
 		// once.
 		if (Input.GetKey(KeyCode.Escape))
 		{
-			SceneManager.LoadScene("Main Menu");
+			SceneManager.LoadScene("MainMenu");
 		}
 	}
 }

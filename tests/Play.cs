@@ -69,6 +69,17 @@ public abstract class Play
 	}
 
 	/// <summary>
+	/// Holds the back key for one frame, and settles.
+	/// </summary>
+	protected static void Back ()
+	{
+		Input.keysHeld.Add (KeyCode.Escape);
+		Engine.Frame (step);
+		Input.keysHeld.Clear ();
+		Settle ();
+	}
+
+	/// <summary>
 	/// Answers the question on screen, rightly or not, and settles.
 	/// </summary>
 	protected static void Answer (bool right)
