@@ -12,6 +12,7 @@ public class AdManager : MonoBehaviour
 
 {
 	public static InterstitialAd interstitial;
+	public static BannerView bannerView;
 
 	public static RewardBasedVideoAd rewardBasedVideo;
 	private static bool rewardBasedEventHandlersSet;
@@ -40,7 +41,6 @@ public class AdManager : MonoBehaviour
 	public static void RequestBanner()
 	{
 		string adUnitId = "YOUR_BANNER_AD_UNIT_ID";
-		BannerView bannerView;
 		// Create a banner at the bottom of the screen.
 		bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
 

@@ -2,12 +2,13 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 
 /// <summary>
-/// Attached in scenes where the banner should be hidden; Start is empty, so it has no effect yet.
+/// Attached in scenes where the banner should be hidden.
 /// </summary>
 public class Bannerhide : MonoBehaviour
 {
 
 	void Start ()
 	{
+		AdManager.bannerView.Hide ();
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for Google Mobile Ads (GoogleMobileAds.Api), which cannot be had here: an ad loads at once,
-// and an interstitial shown is a line on the console.
+// an interstitial shown is a line on the console, and a banner keeps whether it is shown.
 namespace GoogleMobileAds.Api
 {
 	public class AdRequest
@@ -55,12 +55,21 @@ namespace GoogleMobileAds.Api
 
 	public class BannerView
 	{
+		public bool shown;
+
 		public BannerView (string adUnitId, AdSize adSize, AdPosition position)
 		{
 		}
 
+		// A banner shows once it has loaded.
 		public void LoadAd (AdRequest request)
 		{
+			shown = true;
+		}
+
+		public void Hide ()
+		{
+			shown = false;
 		}
 	}
 }
