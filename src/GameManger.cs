@@ -275,7 +275,7 @@ public class GameManger : MonoBehaviour
 				// ignores the result.
 				if (HSScore1 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_1", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_easy_level_1, 100, success => { }); //Added for GP
 				}
 				Debug.Log("ScoreSet1");
 			}
@@ -290,7 +290,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score2Pref", HSScore2);
 				if (HSScore2 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_2", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_easy_level_2, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -304,7 +304,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score3Pref", HSScore3);
 				if (HSScore3 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_3", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_easy_level_3, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -318,7 +318,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score4Pref", HSScore4);
 				if (HSScore4 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_4", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_easy_level_4, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -332,7 +332,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score5Pref", HSScore5);
 				if (HSScore5 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_5", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_easy_level_5, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -346,7 +346,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score6Pref", HSScore6);
 				if (HSScore6 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_6", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_medium_level_1, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -360,7 +360,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score7Pref", HSScore7);
 				if (HSScore7 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_7", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_medium_level_2, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -374,7 +374,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score8Pref", HSScore8);
 				if (HSScore8 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_8", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_medium_level_3, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -388,7 +388,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score9Pref", HSScore9);
 				if (HSScore9 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_9", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_medium_level_4, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -402,7 +402,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score10Pref", HSScore10);
 				if (HSScore10 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_10", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_medium_level_5, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -416,7 +416,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score11Pref", HSScore11);
 				if (HSScore11 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_11", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_hard_level_1, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -430,7 +430,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score12Pref", HSScore12);
 				if (HSScore12 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_12", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_hard_level_2, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -444,7 +444,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score13Pref", HSScore13);
 				if (HSScore13 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_13", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_hard_level_3, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -458,7 +458,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score14Pref", HSScore14);
 				if (HSScore14 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_14", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_hard_level_4, 100, success => { }); //Added for GP
 				}
 			}
 		}
@@ -472,7 +472,7 @@ public class GameManger : MonoBehaviour
 				PlayerPrefs.SetInt("Score15Pref", HSScore15);
 				if (HSScore15 == 10)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_15", 100, success => { }); //Added for GP
+					Social.ReportProgress(GooglePlayResources.achievement_1010_hard_level_5, 100, success => { }); //Added for GP
 				}
 			}
 		}

@@ -8,8 +8,7 @@ public class BackTests : Play
 		Settle ();
 		Click ("Easy");
 		Click ("Level 1");
-		for (int question = 0; question < 10; question++)
-			Answer (true);
+		PlayLevel (0);
 		Assert.Equal ("Gameover", scene);
 		Back ();
 		Assert.Equal ("MainMenu", scene);

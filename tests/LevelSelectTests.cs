@@ -11,8 +11,7 @@ public class LevelSelectTests : Play
 		Click ("Easy");
 		Assert.Equal (new[] { "Level 1" }, Scenes.Clickable ());
 		Click ("Level 1");
-		for (int question = 0; question < 10; question++)
-			Answer (true);
+		PlayLevel (0);
 		Assert.Equal ("Gameover", scene);
 		Click ("Menu");
 		Click ("Easy");

@@ -88,6 +88,15 @@ public abstract class Play
 		Click (question.istrue == right ? "True" : "False");
 	}
 
+	/// <summary>
+	/// Answers the level's ten questions, the first ones wrongly, and settles.
+	/// </summary>
+	protected static void PlayLevel (int wrong)
+	{
+		for (int question = 0; question < 10; question++)
+			Answer (question >= wrong);
+	}
+
 	protected static T Find<T> () where T : Component
 	{
 		return UnityEngine.Object.FindObjectsOfType (typeof (T)).Cast<T> ().FirstOrDefault ();
