@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class BackTests : Play
@@ -22,5 +23,40 @@ public class BackTests : Play
 		Assert.Equal ("TimedMode", scene);
 		Back ();
 		Assert.Equal ("MainMenu", scene);
+	}
+
+	[Fact]
+	public void MenuOnGameoverAndTimeGOEmptiesTheQuestionPoolLeftByARoundLeftHalfway ()
+	{
+		Settle ();
+		foreach (var (mode, round, end) in new[] { ("Easy", "Level 1", "Gameover"), ("Timed", "Start", "TimeGO") })
+		{
+			Click (mode);
+			Click (round);
+			for (int question = 0; question < 3; question++)
+				Answer (true);
+			Back ();
+			Click (mode);
+			Click (round);
+			PlayLevel (0);
+			Assert.Equal (end, scene);
+			var pool = end == "Gameover" ? GameManger.unansweredQuestions : TimedGameManager.unansweredQuestions;
+			Assert.Equal (7, pool.Count);
+			Click ("Menu");
+			Assert.Empty (pool);
+		}
+	}
+
+	[Fact]
+	public void ContinueOnGameoverResetsTheScoreAndShowsTheInterstitial ()
+	{
+		Settle ();
+		Click ("Easy");
+		Click ("Level 1");
+		PlayLevel (0);
+		Click ("Continue");
+		Assert.Equal ("MainMenu", scene);
+		Assert.Equal (0, PlayerPrefs.GetInt ("Scorepref"));
+		Assert.Contains ("[interstitial ad]", output.ToString ());
 	}
 }

@@ -1,5 +1,6 @@
 using System.Linq;
 using GooglePlayGames;
+using UnityEngine;
 using Xunit;
 
 public class LevelSelectTests : Play
@@ -19,5 +20,20 @@ public class LevelSelectTests : Play
 		Click ("Level 2");
 		Assert.Equal (1u, PlayGamesPlatform.Instance.Events.counts[GooglePlayResources.event_games_started]);
 		Assert.Equal ("Level102", scene);
+	}
+
+	[Fact]
+	public void EachLevelSelectShowsItsFiveLevelsSavedBestsOnTheirRows ()
+	{
+		Settle ();
+		for (int level = 1; level <= 15; level++)
+			PlayerPrefs.SetInt ("Score" + level + "Pref", level % 9 + 1);
+		foreach (var (label, first) in new[] { ("Easy", 1), ("Medium", 6), ("Hard", 11) })
+		{
+			Click (label);
+			for (int level = first; level < first + 5; level++)
+				Assert.Contains ("Level " + level + " best: " + (level % 9 + 1) + "/10\n", Scenes.Screen ());
+			Back ();
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -20,5 +21,26 @@ public class LevelTests : Play
 		Assert.Equal ("Gameover", scene);
 		Assert.Equal (9, PlayerPrefs.GetInt ("Score6Pref"));
 		Assert.Single (Social.achievements);
+	}
+
+	[Fact]
+	public void EachQuestionIsAskedOnceWithItsCountARightAnswerScoresAndTheButtonsLockAfterAClick ()
+	{
+		Settle ();
+		Click ("Easy");
+		Click ("Level 1");
+		var asked = new HashSet<string> ();
+		for (int question = 1; question <= 10; question++)
+		{
+			var current = Find<GameManger> ().currentquestion;
+			Assert.True (asked.Add (current.fact));
+			Assert.Contains ("Answered: " + question + "/10\n", Scenes.Screen ());
+			// Odd questions are answered rightly, even ones wrongly.
+			Assert.Contains ("Score: " + question / 2 + "\n", Scenes.Screen ());
+			Assert.True (Scenes.Click (current.istrue == (question % 2 == 1) ? "True" : "False"));
+			Assert.Empty (Scenes.Clickable ());
+			Settle ();
+		}
+		Assert.Equal (5, PlayerPrefs.GetInt ("Score1Pref"));
 	}
 }
