@@ -59,7 +59,7 @@ public class MenuTests : Play
 	[Fact]
 	public void TheClockShowsTheTimeSinceStartAndTheTitleGoesAfterItsLifetime ()
 	{
-		while (scene != "MainMenu")
+		for (int frame = 0; frame < 100 && scene != "MainMenu"; frame++)
 			Engine.Frame (step);
 		Engine.Frame (step);
 		Assert.Contains ("Title: True or False?\n", Scenes.Screen ());

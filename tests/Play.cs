@@ -84,7 +84,8 @@ public abstract class Play
 	/// </summary>
 	protected static void Answer (bool right)
 	{
-		var question = Find<GameManger> () ? Find<GameManger> ().currentquestion : Find<TimedGameManager> ().currentquestion;
+		var level = Find<GameManger> ();
+		var question = level ? level.currentquestion : Find<TimedGameManager> ().currentquestion;
 		Click (question.istrue == right ? "True" : "False");
 	}
 
