@@ -112,6 +112,8 @@ public class GameManger : MonoBehaviour
 	{
 		if (Input.GetKey(KeyCode.Escape))
 		{
+			// The round is left unfinished, so its questions must not carry over into the next level.
+			unansweredQuestions.Clear();
 			SceneManager.LoadScene("MainMenu");
 		}
 	}
@@ -171,7 +173,6 @@ public class GameManger : MonoBehaviour
 			// Copied before setScore, since setScore reads CurrentScore and not Score.
 			CurrentScore = Score;
 			setScore();
-			LevelUnlock.played = true;
 			QuestionsAnswered = 0;
 			// Resets the stored count to zero so the next level starts from 1.
 			PlayerPrefs.SetInt("QAPref", QuestionsAnswered);
@@ -266,6 +267,8 @@ public class GameManger : MonoBehaviour
 		if (LevelNumber == 1) 
 		{
 			Score1 = CurrentScore;
+			// The best is read back from storage, since the static starts at 0 each run of the app.
+			HSScore1 = PlayerPrefs.GetInt("Score1Pref");
 			// Using >= means a tied score is saved again and can report the achievement again.
 			if (Score1 >= HSScore1)
 			{
@@ -284,6 +287,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet2");
 			Score2 = CurrentScore;
+			HSScore2 = PlayerPrefs.GetInt("Score2Pref");
 			if (Score2 >= HSScore2)
 			{
 				HSScore2 = Score2;
@@ -298,6 +302,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet3");
 			Score3 = CurrentScore;
+			HSScore3 = PlayerPrefs.GetInt("Score3Pref");
 			if (Score3 >= HSScore3)
 			{
 				HSScore3 = Score3;
@@ -312,6 +317,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet4");
 			Score4 = CurrentScore;
+			HSScore4 = PlayerPrefs.GetInt("Score4Pref");
 			if (Score4 >= HSScore4)
 			{
 				HSScore4 = Score4;
@@ -326,6 +332,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet5");
 			Score5 = CurrentScore;
+			HSScore5 = PlayerPrefs.GetInt("Score5Pref");
 			if (Score5 >= HSScore5)
 			{
 				HSScore5 = Score5;
@@ -340,6 +347,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet6");
 			Score6 = CurrentScore;
+			HSScore6 = PlayerPrefs.GetInt("Score6Pref");
 			if (Score6 >= HSScore6)
 			{
 				HSScore6 = Score6;
@@ -354,6 +362,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet7");
 			Score7 = CurrentScore;
+			HSScore7 = PlayerPrefs.GetInt("Score7Pref");
 			if (Score7 >= HSScore7)
 			{
 				HSScore7 = Score7;
@@ -368,6 +377,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet8");
 			Score8 = CurrentScore;
+			HSScore8 = PlayerPrefs.GetInt("Score8Pref");
 			if (Score8 >= HSScore8)
 			{
 				HSScore8 = Score8;
@@ -382,6 +392,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet9");
 			Score9 = CurrentScore;
+			HSScore9 = PlayerPrefs.GetInt("Score9Pref");
 			if (Score9 >= HSScore9)
 			{
 				HSScore9 = Score9;
@@ -396,6 +407,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet10");
 			Score10 = CurrentScore;
+			HSScore10 = PlayerPrefs.GetInt("Score10Pref");
 			if (Score10 >= HSScore10)
 			{
 				HSScore10 = Score10;
@@ -410,6 +422,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet11");
 			Score11 = CurrentScore;
+			HSScore11 = PlayerPrefs.GetInt("Score11Pref");
 			if (Score11 >= HSScore11)
 			{
 				HSScore11 = Score11;
@@ -424,6 +437,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet12");
 			Score12 = CurrentScore;
+			HSScore12 = PlayerPrefs.GetInt("Score12Pref");
 			if (Score12 >= HSScore12)
 			{
 				HSScore12 = Score12;
@@ -438,6 +452,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet13");
 			Score13 = CurrentScore;
+			HSScore13 = PlayerPrefs.GetInt("Score13Pref");
 			if (Score13 >= HSScore13)
 			{
 				HSScore13 = Score13;
@@ -452,6 +467,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet14");
 			Score14 = CurrentScore;
+			HSScore14 = PlayerPrefs.GetInt("Score14Pref");
 			if (Score14 >= HSScore14)
 			{
 				HSScore14 = Score14;
@@ -466,6 +482,7 @@ public class GameManger : MonoBehaviour
 		{
 			Debug.Log("ScoreSet15");
 			Score15 = CurrentScore;
+			HSScore15 = PlayerPrefs.GetInt("Score15Pref");
 			if (Score15 >= HSScore15)
 			{
 				HSScore15 = Score15;

@@ -50,67 +50,67 @@ public class LevelUnlock : MonoBehaviour
 		Button305.interactable = false;
 	}
 	/// <summary>
-	/// Each check unlocks the next button in the chain. Each compares the button's existence with
-	/// played, so once a level has been played one pass opens every level.
+	/// Each check unlocks the next button in the chain once the level before it has been finished,
+	/// that is once that level's best has been saved.
 	/// </summary>
 	void Update()
 	{
-		if (Button304 == played)
+		if (PlayerPrefs.HasKey ("Score14Pref"))
 		{
 			Button305.interactable = true;
 		}
 
-		if (Button303 == played)
+		if (PlayerPrefs.HasKey ("Score13Pref"))
 		{
 			Button304.interactable = true;
 		}
-		if (Button302 == played)
+		if (PlayerPrefs.HasKey ("Score12Pref"))
 		{
 			Button303.interactable = true;
 		}
-		if (Button301 == played)
+		if (PlayerPrefs.HasKey ("Score11Pref"))
 		{
 			Button302.interactable = true;
 		}
 		// Joins the chain across rows: finishing 205 opens 301.
-		if (Button205 == played)
+		if (PlayerPrefs.HasKey ("Score10Pref"))
 		{
 			Button301.interactable = true;
 		}
-		if (Button204 == played)
+		if (PlayerPrefs.HasKey ("Score9Pref"))
 		{
 			Button205.interactable = true;
 		}
-		if (Button203 == played)
+		if (PlayerPrefs.HasKey ("Score8Pref"))
 		{
 			Button204.interactable = true;
 		}
-		if (Button202 == played)
+		if (PlayerPrefs.HasKey ("Score7Pref"))
 		{
 			Button203.interactable = true;
 		}
-		if (Button201 == played)
+		if (PlayerPrefs.HasKey ("Score6Pref"))
 		{
 			Button202.interactable = true;
 		}
 		// Finishing 105 opens 201, the start of the second row.
-		if (Button105 == played)
+		if (PlayerPrefs.HasKey ("Score5Pref"))
 		{
 			Button201.interactable = true;
 		}
-		if (Button104 == played)
+		if (PlayerPrefs.HasKey ("Score4Pref"))
 		{
 			Button105.interactable = true;
 		}
-		if (Button103 == played)
+		if (PlayerPrefs.HasKey ("Score3Pref"))
 		{
 			Button104.interactable = true;
 		}
-		if (Button102 == played)
+		if (PlayerPrefs.HasKey ("Score2Pref"))
 		{
 			Button103.interactable = true;
 		}
-		if (Button101 == played)
+		if (PlayerPrefs.HasKey ("Score1Pref"))
 		{
 			Button102.interactable = true;
 		}

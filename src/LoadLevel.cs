@@ -105,17 +105,17 @@ public class LoadLevel : MonoBehaviour
 
 
 	/// <summary>
-	/// Saves PlayerPrefs and then deletes every key, so the best timed score and all level scores
-	/// are wiped before timed mode starts.
+	/// Saves PlayerPrefs and then resets the saved question count, which TimedWait leaves, so the
+	/// run starts from 1 while the best time and the level scores stay.
 	/// </summary>
 	IEnumerator TimedLevelwait ()
 	{
 		animator.SetTrigger ("Easy");
 		ButtonClicked.Play ();
 		PlayerPrefs.Save ();
-		// Counts the start on the Play Games event before the local data is cleared.
+		// Counts the start on the Play Games event before the saved count is reset.
 		PlayGamesPlatform.Instance.Events.IncrementEvent (GooglePlayResources.event_timed_games_started, 1);
-		PlayerPrefs.DeleteAll ();
+		PlayerPrefs.SetInt ("QAPref", 0);
 		yield return new WaitForSeconds (levelwait);
 		SceneManager.LoadScene ("TimedMode");
 	}
@@ -247,6 +247,7 @@ public class LoadLevel : MonoBehaviour
 		animator.SetTrigger ("Easy");
 		ButtonClicked.Play ();
 		PlayerPrefs.Save ();
+		PlayGamesPlatform.Instance.Events.IncrementEvent (GooglePlayResources.event_games_started, 1);
 		yield return new WaitForSeconds (levelwait);
 		SceneManager.LoadScene ("Level101");
 	}

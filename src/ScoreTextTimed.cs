@@ -17,6 +17,11 @@ public class ScoreTextTimed : MonoBehaviour
 	{
 		PlayerPrefs.GetFloat ("TimedScore"); 
 		Score1 = PlayerPrefs.GetFloat ("TimedScore");
+		// TimedGameManager stores 1000000 until a run is finished; that is no best yet, shown as 0.
+		if (Score1 == 1000000)
+		{
+			Score1 = 0;
+		}
 		// Example: 125.7 seconds shows as 02:05.
 		minutes = (int)(Score1 / 60.0f);
 		seconds = (int)(Score1 % 60.0f);

@@ -75,7 +75,8 @@ public class TimedGameManager : MonoBehaviour {
 	{
 		if (Running)
 		{
-			// The timer is static, so it keeps counting across scene reloads until the run ends.
+			// The timer is static, so it keeps counting across scene reloads until the run ends or is
+			// left.
 			timer += Time.deltaTime;
 
 			minutes = (int)(timer / 60.0f);
@@ -83,6 +84,9 @@ public class TimedGameManager : MonoBehaviour {
 			Countertext.text = minutes.ToString ("00") + ":" + seconds.ToString ("00");
 			if (Input.GetKey (KeyCode.Escape)) 
 			{
+				// The run is left unfinished, so the next run starts its clock and pool afresh.
+				timer = 0;
+				unansweredQuestions.Clear ();
 				SceneManager.LoadScene ("MainMenu");
 			}
 		}

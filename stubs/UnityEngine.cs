@@ -231,6 +231,11 @@ namespace UnityEngine
 			return values.TryGetValue (key, out object value) && value is int ? (int)value : 0;
 		}
 
+		public static bool HasKey (string key)
+		{
+			return values.ContainsKey (key);
+		}
+
 		public static void SetInt (string key, int value)
 		{
 			values[key] = value;

@@ -26,7 +26,7 @@ public class BackTests : Play
 	}
 
 	[Fact]
-	public void MenuOnGameoverAndTimeGOEmptiesTheQuestionPoolLeftByARoundLeftHalfway ()
+	public void ARoundLeftHalfwayWithTheBackKeyLeavesTheNextRoundAFreshPoolAndClock ()
 	{
 		Settle ();
 		foreach (var (mode, round, end) in new[] { ("Easy", "Level 1", "Gameover"), ("Timed", "Start", "TimeGO") })
@@ -40,10 +40,11 @@ public class BackTests : Play
 			Click (round);
 			PlayLevel (0);
 			Assert.Equal (end, scene);
-			var pool = end == "Gameover" ? GameManger.unansweredQuestions : TimedGameManager.unansweredQuestions;
-			Assert.Equal (7, pool.Count);
+			Assert.Empty (end == "Gameover" ? GameManger.unansweredQuestions : TimedGameManager.unansweredQuestions);
+			// Ten answers of two one-second waits each and a frame a scene load, from the new run's start.
+			if (end == "TimeGO")
+				Assert.InRange (PlayerPrefs.GetFloat ("Timepref"), 20f, 24f);
 			Click ("Menu");
-			Assert.Empty (pool);
 		}
 	}
 

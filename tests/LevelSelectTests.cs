@@ -6,7 +6,7 @@ using Xunit;
 public class LevelSelectTests : Play
 {
 	[Fact]
-	public void OnlyLevelOneIsOpenUntilALevelIsFinishedThenLevelTwoCountsItsEventAndOpens ()
+	public void OnlyLevelOneIsOpenUntilItIsFinishedThenLevelTwoOpensAndEachLevelCountsItsEvent ()
 	{
 		Settle ();
 		Click ("Easy");
@@ -16,9 +16,9 @@ public class LevelSelectTests : Play
 		Assert.Equal ("Gameover", scene);
 		Click ("Menu");
 		Click ("Easy");
-		Assert.Equal (15, Scenes.Clickable ().Count ());
+		Assert.Equal (new[] { "Level 1", "Level 2" }, Scenes.Clickable ());
 		Click ("Level 2");
-		Assert.Equal (1u, PlayGamesPlatform.Instance.Events.counts[GooglePlayResources.event_games_started]);
+		Assert.Equal (2u, PlayGamesPlatform.Instance.Events.counts[GooglePlayResources.event_games_started]);
 		Assert.Equal ("Level102", scene);
 	}
 

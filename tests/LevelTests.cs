@@ -5,9 +5,10 @@ using Xunit;
 public class LevelTests : Play
 {
 	[Fact]
-	public void AFullLevelSavesItsBestAndReportsItsAchievementWhileAWrongAnswerReportsNone ()
+	public void AFullLevelSavesItsBestAndReportsItsAchievementWhileALowerScoreKeepsTheBestSavedInAnEarlierRunAndReportsNone ()
 	{
 		Settle ();
+		PlayerPrefs.SetInt ("Score2Pref", 10);
 		Click ("Easy");
 		Click ("Level 1");
 		PlayLevel (0);
@@ -15,11 +16,11 @@ public class LevelTests : Play
 		Assert.Equal (10, PlayerPrefs.GetInt ("Score1Pref"));
 		Assert.Equal (100, Social.achievements[GooglePlayResources.achievement_1010_easy_level_1]);
 		Click ("Menu");
-		Click ("Medium");
-		Click ("Level 6");
+		Click ("Easy");
+		Click ("Level 2");
 		PlayLevel (1);
 		Assert.Equal ("Gameover", scene);
-		Assert.Equal (9, PlayerPrefs.GetInt ("Score6Pref"));
+		Assert.Equal (10, PlayerPrefs.GetInt ("Score2Pref"));
 		Assert.Single (Social.achievements);
 	}
 

@@ -5,14 +5,16 @@ using Xunit;
 public class TimedTests : Play
 {
 	[Fact]
-	public void ATimedRunWipesTheSavedDataCountsItsEventAndKeepsTheLowerTimeForTheLeaderboard ()
+	public void ATimedRunResetsTheCountKeepsTheLevelBestsCountsItsEventAndKeepsTheLowerTimeForTheLeaderboard ()
 	{
 		Settle ();
 		PlayerPrefs.SetInt ("Score1Pref", 7);
+		PlayerPrefs.SetInt ("QAPref", 4);
 		Click ("Timed");
 		Click ("Start");
 		Assert.Equal ("TimedMode", scene);
-		Assert.Equal (0, PlayerPrefs.GetInt ("Score1Pref"));
+		Assert.Contains ("Answered: 1/10\n", Scenes.Screen ());
+		Assert.Equal (7, PlayerPrefs.GetInt ("Score1Pref"));
 		Assert.Equal (1u, PlayGamesPlatform.Instance.Events.counts[GooglePlayResources.event_timed_games_started]);
 		PlayLevel (1);
 		Assert.Equal ("TimeGO", scene);
