@@ -255,11 +255,6 @@ namespace UnityEngine
 		public static void Save ()
 		{
 		}
-
-		public static void DeleteAll ()
-		{
-			values.Clear ();
-		}
 	}
 
 	public static class Debug
