@@ -203,7 +203,6 @@ public class GameManger : MonoBehaviour
 			// reload.
 			Score++;
 
-			QuestionsAnswered = QuestionsAnswered;
 			PlayerPrefs.SetInt("QAPref", QuestionsAnswered);
 			QuestionsAnsweredText.text = ("" + QuestionsAnswered + "/" + questions.Length);
 
@@ -213,7 +212,6 @@ public class GameManger : MonoBehaviour
 		else
 		{
 			Debug.Log("WRONG!");    //Wrong anwser
-			QuestionsAnswered = QuestionsAnswered;
 			PlayerPrefs.SetInt("QAPref", QuestionsAnswered);
 			QuestionsAnsweredText.text = ("" + QuestionsAnswered + "/" + questions.Length);
 
@@ -234,7 +232,6 @@ public class GameManger : MonoBehaviour
 			Debug.Log("CORRECT");    //Correct anwser
 			Score++;
 
-			QuestionsAnswered = QuestionsAnswered;
 			PlayerPrefs.SetInt("QAPref", QuestionsAnswered);
 			QuestionsAnsweredText.text = ("" + QuestionsAnswered + "/" + questions.Length);
 
@@ -244,7 +241,6 @@ public class GameManger : MonoBehaviour
 		else
 		{
 			Debug.Log("WRONG!");    //Wrong anwser
-			QuestionsAnswered = QuestionsAnswered;
 			PlayerPrefs.SetInt("QAPref", QuestionsAnswered);
 			QuestionsAnsweredText.text = ("" + QuestionsAnswered + "/" + questions.Length);
 

@@ -155,7 +155,6 @@ public class TimedGameManager : MonoBehaviour {
 			
 			
 			Debug.Log ("CORRECT");
-			QuestionsAnswered = QuestionsAnswered + 0;
 			PlayerPrefs.SetInt ("QAPref", QuestionsAnswered); 
 			QuestionsAnsweredText.text = "" + QuestionsAnswered + "/10";
 
@@ -168,7 +167,6 @@ public class TimedGameManager : MonoBehaviour {
 			Debug.Log ("WRONG!");
 			// A wrong answer adds five seconds to the running time.
 			timer += 5;
-			QuestionsAnswered = QuestionsAnswered + 0;
 			PlayerPrefs.SetInt ("QAPref", QuestionsAnswered); 
 			QuestionsAnsweredText.text = "" + QuestionsAnswered + "/10";
 
@@ -188,7 +186,6 @@ public class TimedGameManager : MonoBehaviour {
 		
 		
 			Debug.Log ("CORRECT");
-			QuestionsAnswered = QuestionsAnswered + 0;
 			PlayerPrefs.SetInt ("QAPref", QuestionsAnswered); 
 			QuestionsAnsweredText.text = "" + QuestionsAnswered + "/10";
 
@@ -199,7 +196,6 @@ public class TimedGameManager : MonoBehaviour {
 		{
 			Debug.Log ("WRONG!");
 			timer += 5;
-			QuestionsAnswered = QuestionsAnswered + 0;
 			PlayerPrefs.SetInt ("QAPref", QuestionsAnswered); 
 			QuestionsAnsweredText.text = "" + QuestionsAnswered + "/10";
 
