@@ -128,7 +128,6 @@ public class GameManger : MonoBehaviour
 		currentquestion = unansweredQuestions[randomQuestionIndex];
 		factText.text = currentquestion.fact;
 
-		PlayerPrefs.GetInt("QAPref");
 		QuestionsAnswered = PlayerPrefs.GetInt("QAPref");
 
 		// The stored count is incremented before display, so the first question shows 1/N when N
@@ -136,7 +135,6 @@ public class GameManger : MonoBehaviour
 		AnsweredQuestions = QuestionsAnswered += 1;
 		QuestionsAnsweredText.text = AnsweredQuestions.ToString() + "/" + questions.Length;
 
-		PlayerPrefs.GetInt("Scorepref");
 		Score = PlayerPrefs.GetInt("Scorepref");
 		Scoretext.text = string.Empty + Score;
 

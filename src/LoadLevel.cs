@@ -146,12 +146,11 @@ public class LoadLevel : MonoBehaviour
 
 
     /// <summary>
-    /// The score read here is discarded; only the reset to zero takes effect.
+    /// Resets the saved score to zero; the saved question count is left as it is.
     /// </summary>
     IEnumerator GameoverWait ()
 	{
 		ButtonClicked.Play ();
-		PlayerPrefs.GetInt ("Scorepref");
 		Score = 0;
 		PlayerPrefs.SetInt ("Scorepref", Score);
 		// A video is shown first and a new interstitial is requested right after, so one is loaded

@@ -24,23 +24,18 @@ public class ScoreTextEasy : MonoBehaviour {
 	void Update ()
 	{
 		Debug.Log ("ScoreGet1");
-		PlayerPrefs.GetInt ("Score1Pref"); 
 		Score1 = PlayerPrefs.GetInt ("Score1Pref");
 		Level1Text.text = "" + Score1 + "/10";
 		Debug.Log ("ScoreGet2");
-		PlayerPrefs.GetInt ("Score2Pref"); 
 		Score2 = PlayerPrefs.GetInt ("Score2Pref");
 		Level2Text.text = "" + Score2 + "/10";
 		Debug.Log ("ScoreGet3");
-		PlayerPrefs.GetInt ("Score3Pref"); 
 		Score3 = PlayerPrefs.GetInt ("Score3Pref");
 		Level3Text.text = "" + Score3 + "/10";
 		Debug.Log ("ScoreGet4");
-		PlayerPrefs.GetInt ("Score4Pref"); 
 		Score4 = PlayerPrefs.GetInt ("Score4Pref");
 		Level4Text.text = "" + Score4 + "/10";
 		Debug.Log ("ScoreGet5");
-		PlayerPrefs.GetInt ("Score5Pref"); 
 		Score5 = PlayerPrefs.GetInt ("Score5Pref");
 		Level5Text.text = "" + Score5 + "/10";
 	}

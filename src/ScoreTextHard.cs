@@ -23,23 +23,18 @@ public class ScoreTextHard : MonoBehaviour {
 	void Update ()
 	{
 		Debug.Log ("ScoreGet11");
-		PlayerPrefs.GetInt ("Score11Pref"); 
 		Score1 = PlayerPrefs.GetInt ("Score11Pref");
 		Level1Text.text = "" + Score1 + "/10";
 		Debug.Log ("ScoreGet12");
-		PlayerPrefs.GetInt ("Score12Pref"); 
 		Score2 = PlayerPrefs.GetInt ("Score12Pref");
 		Level2Text.text = "" + Score2 + "/10";
 		Debug.Log ("ScoreGet13");
-		PlayerPrefs.GetInt ("Score13Pref"); 
 		Score3 = PlayerPrefs.GetInt ("Score13Pref");
 		Level3Text.text = "" + Score3 + "/10";
 		Debug.Log ("ScoreGet14");
-		PlayerPrefs.GetInt ("Score14Pref"); 
 		Score4 = PlayerPrefs.GetInt ("Score14Pref");
 		Level4Text.text = "" + Score4 + "/10";
 		Debug.Log ("ScoreGet15");
-		PlayerPrefs.GetInt ("Score15Pref"); 
 		Score5 = PlayerPrefs.GetInt ("Score15Pref");
 		Level5Text.text = "" + Score5 + "/10";
 	}

@@ -23,23 +23,18 @@ public class ScoreTextMedium : MonoBehaviour {
 	void Update ()
 	{
 		Debug.Log ("ScoreGet6");
-		PlayerPrefs.GetInt ("Score6Pref"); 
 		Score1 = PlayerPrefs.GetInt ("Score6Pref");
 		Level1Text.text = "" + Score1 + "/10";
 		Debug.Log ("ScoreGet7");
-		PlayerPrefs.GetInt ("Score7Pref"); 
 		Score2 = PlayerPrefs.GetInt ("Score7Pref");
 		Level2Text.text = "" + Score2 + "/10";
 		Debug.Log ("ScoreGet8");
-		PlayerPrefs.GetInt ("Score8Pref"); 
 		Score3 = PlayerPrefs.GetInt ("Score8Pref");
 		Level3Text.text = "" + Score3 + "/10";
 		Debug.Log ("ScoreGet9");
-		PlayerPrefs.GetInt ("Score9Pref"); 
 		Score4 = PlayerPrefs.GetInt ("Score9Pref");
 		Level4Text.text = "" + Score4 + "/10";
 		Debug.Log ("ScoreGet10");
-		PlayerPrefs.GetInt ("Score10Pref"); 
 		Score5 = PlayerPrefs.GetInt ("Score10Pref");
 		Level5Text.text = "" + Score5 + "/10";
 	}

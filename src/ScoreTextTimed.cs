@@ -15,7 +15,6 @@ public class ScoreTextTimed : MonoBehaviour
 	public int minutes;
 	void Update ()
 	{
-		PlayerPrefs.GetFloat ("TimedScore"); 
 		Score1 = PlayerPrefs.GetFloat ("TimedScore");
 		// TimedGameManager stores 1000000 until a run is finished; that is no best yet, shown as 0.
 		if (Score1 == 1000000)

@@ -60,7 +60,6 @@ public class TimedGameManager : MonoBehaviour {
 		}
 		SetCurrentQuestion();
 
-		PlayerPrefs.GetFloat ("TimedScore"); 
 		timedHighscore = PlayerPrefs.GetFloat ("TimedScore");
 		// A stored 0 means no best time yet. It is replaced by a very large time so the first
 		// finished run always beats it.
@@ -101,7 +100,6 @@ public class TimedGameManager : MonoBehaviour {
 
 		factText.text = currentquestion.fact;
 
-		PlayerPrefs.GetInt ("QAPref"); 
 		QuestionsAnswered = PlayerPrefs.GetInt ("QAPref"); 
 		// The shown number is the saved count plus one, the question now on screen, so the first
 		// question shows 1/10.
@@ -220,7 +218,6 @@ public class TimedGameManager : MonoBehaviour {
 
         Debug.Log("Scoreset!"); 
 
-		PlayerPrefs.GetFloat ("TimedScore"); 
 		timedHighscore = PlayerPrefs.GetFloat ("TimedScore");
 
 		Debug.Log("Timer : " + timer + " Highscore : " + timedHighscore);

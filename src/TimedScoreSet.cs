@@ -19,7 +19,6 @@ public class TimedScoreSet : MonoBehaviour
 	{
 		
 		
-		PlayerPrefs.GetFloat ("Timepref"); 
 		CarryScore = PlayerPrefs.GetFloat ("Timepref");
 		minutes = (int)(CarryScore / 60.0f);
 		seconds = (int)(CarryScore % 60.0f);
