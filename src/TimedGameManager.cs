@@ -231,9 +231,8 @@ public class TimedGameManager : MonoBehaviour {
 				Debug.Log ("Highscoreset!");
 				// The leaderboard takes milliseconds. Example: 42.5 seconds gives 42500.
 				milliseconds = (int)(timedHighscore * 1000.0f);
-				long convertedMilliSeconds = System.Convert.ToInt64(milliseconds);
-			    Debug.Log("Highscore:" + convertedMilliSeconds);
-				Social.ReportScore (convertedMilliSeconds, GooglePlayResources.leaderboard_best_time, success => {
+			    Debug.Log("Highscore:" + milliseconds);
+				Social.ReportScore (milliseconds, GooglePlayResources.leaderboard_best_time, success => {
 				
 				});
 					
