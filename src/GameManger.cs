@@ -494,7 +494,7 @@ public class GameManger : MonoBehaviour
 	/// </summary>
 	public void BtnOnClick()
 	{
-		True.GetComponent<Button>().interactable = false;
-		False.GetComponent<Button>().interactable = false;
+		True.interactable = false;
+		False.interactable = false;
 	}
 }

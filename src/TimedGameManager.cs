@@ -246,8 +246,8 @@ public class TimedGameManager : MonoBehaviour {
 	 /// </summary>
 	 public void BtnOnClick()
 	{
-		True.GetComponent<Button>().interactable = false;
-		False.GetComponent<Button>().interactable = false;                	
+		True.interactable = false;
+		False.interactable = false;                	
 	}
 
 }
